@@ -1,0 +1,6 @@
+/// <summary>
+/// The game's tunes, by name.
+/// </summary>
+public enum Music {
+	tone
+}

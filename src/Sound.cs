@@ -1,0 +1,6 @@
+/// <summary>
+/// The game's sounds, by name.
+/// </summary>
+public enum Sound {
+	tone
+}
