@@ -11,7 +11,7 @@ using StandIn;
 using UnityEngine;
 using UnityEngine.UI;
 
-static class Program {
+public static class Program {
 
 	static int Main (string[] args) {
 		string nivel = args.Length > 0 ? args [0] : "BottleGameStart1";
@@ -61,7 +61,7 @@ static class Program {
 	}
 
 	// The level's scene; a kicked ball reaches the goal from every ball spot the levels use.
-	static MostrarResultado Escena (Type tipo) {
+	public static MostrarResultado Escena (Type tipo) {
 		new GameObject ("Main Camera").transform.position = new Vector3 (2.48f, 2.24f, -10);
 		new GameObject ("lbl_Objetivo").AddComponent<Text> ();
 		new GameObject ("Parlante").AddComponent<AudioSource> ();
