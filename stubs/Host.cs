@@ -53,8 +53,6 @@ namespace StandIn
 		// Adds a scene to the build, in order; build creates its objects when it loads.
 		public static void AddScene (string name, Action build = null) { scenes.Add ((name, build)); }
 
-		public static void SetScreen (int width, int height) { Screen.width = width; Screen.height = height; }
-
 		public static void SetSeed (int seed) { UnityEngine.Random.generator = new System.Random (seed); }
 
 		// A prefab: kept out of the scene, cloned into it by Instantiate.
