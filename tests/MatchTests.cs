@@ -34,6 +34,32 @@ public class MatchTests {
 		Assert.Equal (0, Host.Errors);
 	}
 
+	[Theory]
+	[InlineData (typeof (BarrelGameStart1), 11)]
+	[InlineData (typeof (BoxGameStart1), 15)]
+	[InlineData (typeof (BrickGameStart), 15)]
+	[InlineData (typeof (DesertGame1), 15)]
+	[InlineData (typeof (DesertGame2), 15)]
+	[InlineData (typeof (DesertGame3), 15)]
+	[InlineData (typeof (DesertGame4), 20)]
+	[InlineData (typeof (DesertMarathon), 15)]
+	[InlineData (typeof (MaratonGame), 37)]
+	[InlineData (typeof (OktoberGame1), 15)]
+	[InlineData (typeof (OktoberGame2), 15)]
+	[InlineData (typeof (OktoberGame3), 20)]
+	[InlineData (typeof (Pack4Game3), 10)]
+	[InlineData (typeof (Pack4Gmae4), 12)]
+	[InlineData (typeof (Pack4Marathon), 15)]
+	public void EachLevelIsWonByKicks (System.Type nivel, int goles) {
+		MostrarResultado r = Program.Escena (nivel);
+		while (!theGame.GameOver && Time.time < 600)
+			Patear ();
+		Assert.True (theGame.juegoGanado);
+		Assert.True (r.ImgComplete.activeSelf);
+		Assert.Equal (goles, theGame.score);
+		Assert.Equal (0, Host.Errors);
+	}
+
 	[Fact]
 	public void GoalKeeperFollowsTheKick () {
 		Program.Escena (typeof (Pack4Marathon));
