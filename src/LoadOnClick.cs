@@ -22,11 +22,11 @@ public class LoadOnClick : MonoBehaviour {
 
 		theGame.GameBegin = false;
 
-		// Shows the sound icon matching the current listener volume; the flag here is set the
-		// opposite way from ActivarSonido (volume 0 gives false).
+		// Shows the sound icon matching the current listener volume; the flag is set as
+		// ActivarSonido sets it (volume 0 gives true).
 		if (AudioListener.volume == 0) {
 			AudioListener.volume = 0;
-			setupGeneral.SonidoApagado = false;
+			setupGeneral.SonidoApagado = true;
 
 			if (Sonido2 != null) {
 				Sonido2.SetActive (true);
@@ -38,7 +38,7 @@ public class LoadOnClick : MonoBehaviour {
 
 		} else {
 
-			setupGeneral.SonidoApagado = true;
+			setupGeneral.SonidoApagado = false;
 			AudioListener.volume = 1;
 
 
