@@ -50,14 +50,14 @@ public class MainManager : MonoBehaviour
         // from SoundEffect.isMute each pass, not only on a tap.
         if (soundToggle == textures[1])
         {
-            AudioListener.volume = 0;
-            SoundEffect.Stop();
+            SoundEffect.Play(Sound.tone);
+            AudioListener.volume = 1;
             SonidoOnOff = true;
         }
         else if (soundToggle == textures[0])
         {
-            SoundEffect.Play(Sound.tone);
-            AudioListener.volume = 1;
+            AudioListener.volume = 0;
+            SoundEffect.Stop();
             SonidoOnOff = false;
         }
 
@@ -66,7 +66,7 @@ public class MainManager : MonoBehaviour
             isShow2 = false;
             //一键开关声音
             SoundEffect.isMute = !SoundEffect.isMute;
-            if (!SoundEffect.isMute)
+            if (SoundEffect.isMute)
             {
                 AudioListener.volume = 0;
                 SoundEffect.Stop();

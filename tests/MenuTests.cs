@@ -30,6 +30,7 @@ public class MenuTests {
 		Host.Step ();
 		Assert.Equal (volumen > 0, m.Sonido1.activeSelf);
 		Assert.Equal (volumen == 0, m.Sonido2.activeSelf);
+		Assert.Equal (volumen == 0, setupGeneral.SonidoApagado);
 		Assert.False (theGame.GameBegin);
 		Assert.False (m.Pnl_block.activeSelf);
 	}
@@ -149,7 +150,7 @@ public class MenuTests {
 		sonido.gameObject.AddComponent<SoundEffect> ().clips = new[] { new AudioClip () };
 		musica.gameObject.AddComponent<MusicEffect> ().clips = new[] { new AudioClip () };
 		Host.Step ();
-		Assert.Equal (0, AudioListener.volume);
+		Assert.True (AudioListener.volume == 1 && sonido.isPlaying);
 
 		Tap (50, 1030);
 		Assert.Equal (0, Time.timeScale);
@@ -166,12 +167,13 @@ public class MenuTests {
 		Host.Run (1);
 		Tap (230, 1030);
 		Assert.True (SoundEffect.isMute && MusicEffect.isMute);
-		Assert.True (AudioListener.volume == 1 && sonido.isPlaying && !musica.isPlaying);
+		Assert.True (AudioListener.volume == 0 && !sonido.isPlaying && !musica.isPlaying);
 		Tap (50, 1030);
 		Host.Run (1);
+		Assert.True (AudioListener.volume == 0 && !sonido.isPlaying);
 		Tap (230, 1030);
 		Assert.False (SoundEffect.isMute || MusicEffect.isMute);
-		Assert.True (AudioListener.volume == 0 && !sonido.isPlaying && musica.isPlaying);
+		Assert.True (AudioListener.volume == 1 && sonido.isPlaying && musica.isPlaying);
 
 		Tap (50, 1030);
 		Host.Run (1);
