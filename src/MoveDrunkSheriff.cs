@@ -11,7 +11,7 @@ public class MoveDrunkSheriff : MonoBehaviour {
 	private float startTime;
 	private float journeyLength;
 
-	public static Vector3 DestinoSheriff;
+	public Vector3 DestinoSheriff;
 	public static bool mover;
 
 	public AudioClip Shoot;
@@ -39,9 +39,7 @@ public class MoveDrunkSheriff : MonoBehaviour {
 
 			GameObject clone = Instantiate (DrunkLine as GameObject);
 			clone.name = "DrunkLine";
-			// Find returns the first object named DrunkLine, which may be an older clone rather
-			// than this one.
-			Destroy (GameObject.Find ("DrunkLine"), 4);
+			Destroy (clone, 4);
 
 		} else {
 			if (!Parlante.GetComponent<AudioSource> ().isPlaying) {
