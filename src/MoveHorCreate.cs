@@ -25,20 +25,18 @@ public class MoveHorCreate : MonoBehaviour
 
     /// <summary>
     /// Each call spawns one object, then schedules the next three seconds later while the score
-    /// stays in a range, so the chain stops itself outside 1–14.
+    /// stays in that object's range, so the chain stops itself outside it.
     /// </summary>
     IEnumerator WaitAndCreate(float waitTime, GameObject objeto)
     {
         yield return new WaitForSeconds(waitTime);
         Instantiate(objeto, transform.position, Quaternion.identity).name = "Bola";
        
-        if (theGame.score >= 1 && theGame.score <= 6)
+        if (objeto == BolaTrigo && theGame.score >= 1 && theGame.score <= 6)
         {
-            // The next object is picked by the score at spawn time, so a chain started with wheat
-            // switches to bottles once the score reaches 7.
             StartCoroutine(WaitAndCreate(3, BolaTrigo));
         }
-        else if (theGame.score >= 7 && theGame.score <= 14)
+        else if (objeto == CBotella && theGame.score >= 7 && theGame.score <= 14)
         {
             StartCoroutine(WaitAndCreate(3, CBotella));
         }
@@ -51,8 +49,7 @@ public class MoveHorCreate : MonoBehaviour
         {
             if (!primero)
             {
-                // The flags start each chain once; a wheat chain still running at 7 keeps going
-                // alongside the bottle chain.
+                // The flags start each chain once; a wheat chain stops once the score leaves 1–6.
                 StartCoroutine(WaitAndCreate(3, BolaTrigo));
                 primero = true;
             }
