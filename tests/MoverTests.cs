@@ -48,8 +48,8 @@ public class MoverTests {
 		Assert.NotEqual (0, bola.transform.position.x);
 
 		theGame.score = 7;
-		Host.Run (3.2f);
-		Assert.Contains (Host.Objects, o => o.name == "Bola" && o.GetComponent<AudioSource> () != null);
+		Host.Run (9.2f);
+		Assert.Equal (3, Host.Objects.Count (o => o.name == "Bola" && o.GetComponent<AudioSource> () != null));
 	}
 
 	[Fact]
@@ -140,6 +140,7 @@ public class MoverTests {
 
 	[Fact]
 	public void MoveDrunkSheriffShootsSlidesAndGoes () {
+		Host.SetSeed (10); // both shots draw their line
 		AudioSource parlante = Con<AudioSource> ("Parlante");
 		MoveDrunkSheriff s = Con<MoveDrunkSheriff> ("s");
 		s.Shoot = new AudioClip ();
@@ -147,10 +148,17 @@ public class MoverTests {
 		Host.Run (2);
 		Assert.Equal (s.Shoot, Host.Played (parlante).First ());
 		Assert.InRange (s.transform.position.x, 1, 10.78f);
+		// a second shot, higher up, while the first and its line are still there
+		MoveDrunkSheriff s2 = Con<MoveDrunkSheriff> ("s2", 0, 3);
+		s2.DrunkLine = s.DrunkLine;
+		Host.Step ();
+		Assert.Equal (2, Cuantos ("DrunkLine"));
 		Host.Run (1.9f);
 		Assert.True (s != null);
 		Host.Run (0.2f);
 		Assert.True (s == null);
+		Host.Run (2);
+		Assert.Equal (0, Cuantos ("DrunkLine"));
 	}
 
 	[Fact]
