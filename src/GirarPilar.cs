@@ -20,7 +20,7 @@ public class GirarPilar : MonoBehaviour
         {
             sentido = -0.25f;
         }
-        iTween.RotateBy(this.gameObject, iTween.Hash("y", .25 * -1, "easeType", "easeInOutBack", "loopType", "pingPong", "delay", 0.4));
+        iTween.RotateBy(this.gameObject, iTween.Hash("y", sentido, "easeType", "easeInOutBack", "loopType", "pingPong", "delay", 0.4));
     }
 
     // Update is called once per frame
