@@ -209,9 +209,7 @@ public class MaratonGame : MonoBehaviour
 			{
 				Destroy (GameObject.Find ("Muro2"));
 				(Instantiate (Wall3) as GameObject).name = "Muro3";
-				// This stage's goal is 30, above the next stage's 20, so the displayed goal drops
-				// back once the score reaches 18.
-				golesTotales = 30;
+				golesTotales = 18;
 				theGame.GolesNextLevel = golesTotales;
 				theGame.temporizador = 50;
 				theGame.restaMasTiempo = 1;
