@@ -20,7 +20,7 @@ public class BarrelGameStart1 : MonoBehaviour {
 
 	void Start () {
 
-		GameObject clone = Instantiate (Barrel as GameObject);
+		GameObject clone = Instantiate (Barrel);
 		clone.name = "Barrel1";
 		theGame.HighScore = 11;
 		theGame.GolesNextLevel = 11;
@@ -43,7 +43,7 @@ public class BarrelGameStart1 : MonoBehaviour {
 		if (theGame.score == 6) {
 			if (!SegundoGrupo) {
 				
-				GameObject clone = Instantiate (Barrel2 as GameObject);
+				GameObject clone = Instantiate (Barrel2);
 				clone.name = "Barrel2";
 				SegundoGrupo = true;
 
@@ -52,7 +52,7 @@ public class BarrelGameStart1 : MonoBehaviour {
 
 			if (!TercerGrupo) {
 				TercerGrupo = true;
-				GameObject clone = Instantiate (Barrel3 as GameObject);
+				GameObject clone = Instantiate (Barrel3);
 				clone.name = "Barrel3";
 			}
 
@@ -60,7 +60,7 @@ public class BarrelGameStart1 : MonoBehaviour {
 
 			if(!CuartoGrupo){
 				CuartoGrupo= true;
-				GameObject clone = Instantiate (Barrel4 as GameObject);
+				GameObject clone = Instantiate (Barrel4);
 				clone.name = "Barrel4";
 			}
 		}

@@ -18,7 +18,7 @@ public class BottleGameStart1 : MonoBehaviour
 
 	void Start () 
 	{
-		(Instantiate (GrupoBotellasNuevas) as GameObject).name = "GrupoBotellas";
+		Instantiate (GrupoBotellasNuevas).name = "GrupoBotellas";
 		theGame.HighScore = 15;
 		tiempoJuego = 0;
 		theGame.GolesNextLevel = 15;
@@ -41,7 +41,7 @@ public class BottleGameStart1 : MonoBehaviour
 				Destroy (GameObject.Find ("GrupoBotellas"));
 				
 				SegundoGrupo = true;
-				(Instantiate (GrupoBotellasNuevas3) as GameObject).name = "GrupoBotellas3";
+				Instantiate (GrupoBotellasNuevas3).name = "GrupoBotellas3";
 
 				// Adds 2 to the timer once per swap.
 				theGame.temporizador = theGame.temporizador + 2;
@@ -55,7 +55,7 @@ public class BottleGameStart1 : MonoBehaviour
 				Destroy (GameObject.Find ("GrupoBotellas3"));
 				
 				TercerGrupo = true;
-				(Instantiate (GrupoBotellasNuevas2) as GameObject).name = "GrupoBotellas2";
+				Instantiate (GrupoBotellasNuevas2).name = "GrupoBotellas2";
 				theGame.temporizador = theGame.temporizador + 2;
 			}
 		}

@@ -17,7 +17,7 @@ public class BoxGameStart1 : MonoBehaviour
 
 	void Start () 
 	{
-		(Instantiate (Boxes) as GameObject).name = "Boxes";
+		Instantiate (Boxes).name = "Boxes";
 		theGame.HighScore = 15;
 		theGame.GolesNextLevel = 15;
 		GameObject.Find("lbl_Objetivo").GetComponent<Text>().text = setupGeneral.labelMarcaXGoles + theGame.GolesNextLevel + setupGeneral.labelMarcaXGoles2;
@@ -34,7 +34,7 @@ public class BoxGameStart1 : MonoBehaviour
 				// Destroy runs before the new set is renamed, and Find returns the existing
 				// "Boxes" object.
 				Destroy (GameObject.Find ("Boxes"));
-				(Instantiate (Boxes2) as GameObject).name = "Boxes2";
+				Instantiate (Boxes2).name = "Boxes2";
 				SegundoGrupo = true;
 				theGame.temporizador = theGame.temporizador + 2;
 
@@ -47,7 +47,7 @@ public class BoxGameStart1 : MonoBehaviour
 			
 			if (TercerGrupo == false) {
 				Destroy (GameObject.Find ("Boxes2"));
-				(Instantiate (Boxes3) as GameObject).name = "Boxes3";
+				Instantiate (Boxes3).name = "Boxes3";
 				TercerGrupo = true;
 				theGame.temporizador = theGame.temporizador + 2;
 

@@ -15,7 +15,7 @@ public class BrickGameStart : MonoBehaviour
 
 	void Start () 
 	{
-		(Instantiate (Bricks1) as GameObject).name = "Bricks";
+		Instantiate (Bricks1).name = "Bricks";
 		tiempoJuego = 0;
 		theGame.HighScore = 15;
 		theGame.GolesNextLevel = 15;
@@ -33,7 +33,7 @@ public class BrickGameStart : MonoBehaviour
 			if (SegundoGrupo == false) 
 			{
 				Destroy (GameObject.Find ("Bricks"));
-				(Instantiate (Bricks2) as GameObject).name = "Bricks2";
+				Instantiate (Bricks2).name = "Bricks2";
 				SegundoGrupo = true;
 			}
 
@@ -45,7 +45,7 @@ public class BrickGameStart : MonoBehaviour
 			if (TercerGrupo == false) 
 			{
 				Destroy (GameObject.Find ("Bricks2"));
-				(Instantiate (Bricks3) as GameObject).name = "Bricks3";
+				Instantiate (Bricks3).name = "Bricks3";
 				TercerGrupo = true;
 			}
 		}

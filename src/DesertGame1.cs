@@ -37,9 +37,9 @@ public class DesertGame1 : MonoBehaviour
 		{
 			if (SegundoGrupo == false) 
 			{
-				(Instantiate (Cactus5, new Vector3 (2.63f,1.53f,10.57f), Quaternion.identity)as GameObject).name =  "Cactus5";
-				(Instantiate (Cactus5, new Vector3 (3.32f,1.53f,10.57f), Quaternion.identity)as GameObject).name =  "Cactus6";
-				(Instantiate (Cactus5, new Vector3 (1.93f,1.53f,10.57f), Quaternion.identity)as GameObject).name =  "Cactus7";
+				Instantiate (Cactus5, new Vector3 (2.63f,1.53f,10.57f), Quaternion.identity).name =  "Cactus5";
+				Instantiate (Cactus5, new Vector3 (3.32f,1.53f,10.57f), Quaternion.identity).name =  "Cactus6";
+				Instantiate (Cactus5, new Vector3 (1.93f,1.53f,10.57f), Quaternion.identity).name =  "Cactus7";
 				SegundoGrupo = true;
 				theGame.temporizador = theGame.temporizador + 2;
 			}
@@ -54,11 +54,11 @@ public class DesertGame1 : MonoBehaviour
 				Destroy (GameObject.Find ("Cactus5"));
 				Destroy (GameObject.Find ("Cactus6"));
 				Destroy (GameObject.Find ("Cactus7"));
-				(Instantiate (Cactus1, new Vector3 (1.46f,2.86f,27.8f), Quaternion.identity)as GameObject).name =  "Cactus1INICIO";
-				(Instantiate (Cactus1, new Vector3 (3.05f,3.04f,26.45f), Quaternion.identity)as GameObject).name =  "Cactus1a";
-				(Instantiate (Cactus2, new Vector3 (-0.01f,2.62f,25.2f), Quaternion.identity)as GameObject).name =  "Cactus2";
-				(Instantiate (Cactus3, new Vector3 (4.22f,2.78f,24.2f), Quaternion.identity)as GameObject).name =  "Cactus3";
-				(Instantiate (Cactus4, new Vector3 (5.88f,2.34f,24.2f), Quaternion.identity)as GameObject).name =  "Cactus4";
+				Instantiate (Cactus1, new Vector3 (1.46f,2.86f,27.8f), Quaternion.identity).name =  "Cactus1INICIO";
+				Instantiate (Cactus1, new Vector3 (3.05f,3.04f,26.45f), Quaternion.identity).name =  "Cactus1a";
+				Instantiate (Cactus2, new Vector3 (-0.01f,2.62f,25.2f), Quaternion.identity).name =  "Cactus2";
+				Instantiate (Cactus3, new Vector3 (4.22f,2.78f,24.2f), Quaternion.identity).name =  "Cactus3";
+				Instantiate (Cactus4, new Vector3 (5.88f,2.34f,24.2f), Quaternion.identity).name =  "Cactus4";
 				TercerGrupo = true;
 				theGame.temporizador = theGame.temporizador + 2;
 			}
@@ -71,9 +71,9 @@ public class DesertGame1 : MonoBehaviour
 				// Clearing this flag lets the pingPong movement below start again for the new
 				// Cactus5 group.
 				IniciarMover1 = false;
-				(Instantiate (Cactus5, new Vector3 (2.63f,1.53f,10.57f), Quaternion.identity)as GameObject).name =  "Cactus5";
-				(Instantiate (Cactus5, new Vector3 (3.32f,1.53f,10.57f), Quaternion.identity)as GameObject).name =  "Cactus6";
-				(Instantiate (Cactus5, new Vector3 (1.93f,1.53f,10.57f), Quaternion.identity)as GameObject).name =  "Cactus7";
+				Instantiate (Cactus5, new Vector3 (2.63f,1.53f,10.57f), Quaternion.identity).name =  "Cactus5";
+				Instantiate (Cactus5, new Vector3 (3.32f,1.53f,10.57f), Quaternion.identity).name =  "Cactus6";
+				Instantiate (Cactus5, new Vector3 (1.93f,1.53f,10.57f), Quaternion.identity).name =  "Cactus7";
 				CuartoGrupo = true;
 				theGame.temporizador = theGame.temporizador + 2;
 			}

@@ -47,8 +47,8 @@ public class DesertGame2 : MonoBehaviour
 		{
 			if (SegundoGrupo == false) 
 			{
-				(Instantiate (Cartel1) as GameObject).name = "Cartel1";
-				(Instantiate (Cartel2) as GameObject).name = "Cartel2";
+				Instantiate (Cartel1).name = "Cartel1";
+				Instantiate (Cartel2).name = "Cartel2";
 				SegundoGrupo = true;
 			}
 			
@@ -58,8 +58,8 @@ public class DesertGame2 : MonoBehaviour
 		{
 			if (TercerGrupo == false) 
 			{
-				(Instantiate (Cartel3) as GameObject).name = "Cartel3";
-				(Instantiate (Cartel4) as GameObject).name = "Cartel4";
+				Instantiate (Cartel3).name = "Cartel3";
+				Instantiate (Cartel4).name = "Cartel4";
 				TercerGrupo = true;
 			}
 		}
@@ -69,7 +69,7 @@ public class DesertGame2 : MonoBehaviour
 			if (CuartoGrupo == false) 
 			{
 				Destroy (GameObject.Find ("Cartel1"));
-				(Instantiate (Sheriff2) as GameObject).name = "Sheriff2";
+				Instantiate (Sheriff2).name = "Sheriff2";
 				CuartoGrupo = true;
 			}
 		}
@@ -81,8 +81,8 @@ public class DesertGame2 : MonoBehaviour
 			{
 				Parlante.GetComponent<AudioSource>().PlayOneShot(Campanadas);
 				Destroy (GameObject.Find ("Cartel2"));
-				(Instantiate (Cripta, new Vector3 (1.9f,-0.3815094f,9.46f), new Quaternion(-0f,180f,-0f,0)) as GameObject).name = "Cripta1";
-				(Instantiate (Cripta, new Vector3 (2.946592f,-0.3815094f,9.46f), new Quaternion(-0f,180f,-0f,0)) as GameObject).name = "Cripta2";
+				Instantiate (Cripta, new Vector3 (1.9f,-0.3815094f,9.46f), new Quaternion(-0f,180f,-0f,0)).name = "Cripta1";
+				Instantiate (Cripta, new Vector3 (2.946592f,-0.3815094f,9.46f), new Quaternion(-0f,180f,-0f,0)).name = "Cripta2";
 				QuintoGrupo = true;
 				tiempoJuego = 0;
 					}
@@ -104,7 +104,7 @@ public class DesertGame2 : MonoBehaviour
 				// Only one SheriffDrunk may exist at a time; the check goes by its name.
 				if (GameObject.Find ("SheriffDrunk") == false) 
 				{
-					(Instantiate (SheriffDrunk) as GameObject).name = "SheriffDrunk";
+					Instantiate (SheriffDrunk).name = "SheriffDrunk";
 					// Resetting to -3 means the next spawn check comes 8 seconds later, the climb
 					// from -3 back to 5.
 					TiempoDrunk = -3;

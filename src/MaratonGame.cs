@@ -53,7 +53,7 @@ public class MaratonGame : MonoBehaviour
 		// The final total is 37, and the label shows this total rather than the first stage goal
 		// of 2.
 		theGame.HighScore = 37;
-		(Instantiate (Boxes) as GameObject).name = "Boxes";
+		Instantiate (Boxes).name = "Boxes";
 		golesTotales = 2;
 		theGame.GolesNextLevel = golesTotales;
 		GameObject.Find("lbl_Objetivo").GetComponent<Text>().text ="FINAL MATCH!! " +  setupGeneral.labelMarcaXGoles + theGame.HighScore + setupGeneral.labelMarcaXGoles2;
@@ -72,7 +72,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel2 == false) 
 			{
 				Destroy (GameObject.Find ("Boxes"));
-				(Instantiate (GrupoBotellasNuevas) as GameObject).name = "GrupoBotellas";
+				Instantiate (GrupoBotellasNuevas).name = "GrupoBotellas";
 			
 				golesTotales = 4;
 				theGame.GolesNextLevel = golesTotales;
@@ -94,7 +94,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel3 ==false) 
 			{
 				Destroy (GameObject.Find ("GrupoBotellas"));
-				(Instantiate (GrupoBotellasNuevas3) as GameObject).name = "GrupoBotellas3";
+				Instantiate (GrupoBotellasNuevas3).name = "GrupoBotellas3";
 				golesTotales = 6;
 				theGame.GolesNextLevel = golesTotales;
 				theGame.restaMasTiempo = 1;
@@ -116,7 +116,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel4 ==false ) 
 			{
 				Destroy (GameObject.Find ("GrupoBotellas3"));
-				(Instantiate (GrupoBotellasNuevas2) as GameObject).name = "GrupoBotellas2";
+				Instantiate (GrupoBotellasNuevas2).name = "GrupoBotellas2";
 				theGame.restaMasTiempo = 1;
 				nivel4 = true;
 				golesTotales = 8;
@@ -134,7 +134,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel5 ==false ) 
 			{
 				Destroy (GameObject.Find ("GrupoBotellas2"));
-				(Instantiate (Boxes2) as GameObject).name = "Boxes2";
+				Instantiate (Boxes2).name = "Boxes2";
 				theGame.restaMasTiempo = 1;
 				golesTotales = 10;
 				theGame.GolesNextLevel = golesTotales;
@@ -153,7 +153,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel6 ==false ) 
 			{
 				Destroy (GameObject.Find ("Boxes2"));
-				(Instantiate (Boxes3) as GameObject).name = "Boxes3";
+				Instantiate (Boxes3).name = "Boxes3";
 				theGame.restaMasTiempo = 1;
 				nivel6 = true;
 				theGame.temporizador = 75;
@@ -171,7 +171,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel7 ==false ) 
 			{
 				Destroy (GameObject.Find ("Boxes3"));
-				(Instantiate (Wall) as GameObject).name = "Muro1";
+				Instantiate (Wall).name = "Muro1";
 				golesTotales = 14;
 				theGame.GolesNextLevel = golesTotales;
 				theGame.relojInstanciado = false;
@@ -190,7 +190,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel8 ==false ) 
 			{
 				Destroy (GameObject.Find ("Muro1"));
-				(Instantiate (Wall2) as GameObject).name = "Muro2";
+				Instantiate (Wall2).name = "Muro2";
 				golesTotales = 16;
 				theGame.GolesNextLevel = golesTotales;
 				theGame.temporizador = 55;
@@ -208,7 +208,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel9 ==false ) 
 			{
 				Destroy (GameObject.Find ("Muro2"));
-				(Instantiate (Wall3) as GameObject).name = "Muro3";
+				Instantiate (Wall3).name = "Muro3";
 				golesTotales = 18;
 				theGame.GolesNextLevel = golesTotales;
 				theGame.temporizador = 50;
@@ -227,7 +227,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel10 ==false ) 
 			{
 				Destroy (GameObject.Find ("Muro3"));
-				(Instantiate (Wall4) as GameObject).name = "Muro4";
+				Instantiate (Wall4).name = "Muro4";
 				theGame.restaMasTiempo = 1;
 				golesTotales = 20;
 				theGame.GolesNextLevel = golesTotales;
@@ -245,7 +245,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel11 ==false ) 
 			{
 				Destroy (GameObject.Find ("Muro4"));
-				(Instantiate (Bricks1) as GameObject).name = "Bricks1";
+				Instantiate (Bricks1).name = "Bricks1";
 				theGame.restaMasTiempo = 1;
 				theGame.temporizador = 55;
 				golesTotales = 22;
@@ -264,7 +264,7 @@ public class MaratonGame : MonoBehaviour
 			{
 				Destroy (GameObject.Find ("Bricks1"));
 				theGame.temporizador = 50;
-				(Instantiate (Bricks2) as GameObject).name = "Bricks2";
+				Instantiate (Bricks2).name = "Bricks2";
 				theGame.restaMasTiempo = 1;
 				golesTotales = 24;
 				theGame.GolesNextLevel = golesTotales;
@@ -282,7 +282,7 @@ public class MaratonGame : MonoBehaviour
 			if (nivel13 ==false ) 
 			{
 				Destroy (GameObject.Find ("Bricks2"));
-				(Instantiate (Bricks3) as GameObject).name = "Bricks3";
+				Instantiate (Bricks3).name = "Bricks3";
 				theGame.restaMasTiempo = 1;
 				nivel13 = true;
 				theGame.temporizador = 50;
@@ -303,7 +303,7 @@ public class MaratonGame : MonoBehaviour
 				Destroy (GameObject.Find ("Bricks3"));
 				// Also removes the LimiteInterno object once the barrel stage starts.
 				Destroy (GameObject.Find ("LimiteInterno"));
-				(Instantiate (Barrel) as GameObject).name = "Barrel";
+				Instantiate (Barrel).name = "Barrel";
 				theGame.temporizador = 90;
 				theGame.restaMasTiempo = 1;
 				golesTotales = 32;
@@ -324,7 +324,7 @@ public class MaratonGame : MonoBehaviour
 			// up until the win.
 			if (nivel15 ==false ) 
 			{
-				(Instantiate (Barrel2) as GameObject).name = "Barrel2";
+				Instantiate (Barrel2).name = "Barrel2";
 				theGame.restaMasTiempo = 1;
 				nivel15 = true;
 				theGame.temporizador = 90;
@@ -342,7 +342,7 @@ public class MaratonGame : MonoBehaviour
 			
 			if (nivel15b ==false ) 
 			{
-				(Instantiate (Barrel3) as GameObject).name = "Barrel3";
+				Instantiate (Barrel3).name = "Barrel3";
 				theGame.restaMasTiempo = 1;
 				nivel15b = true;
 				theGame.temporizador = 55;
@@ -360,7 +360,7 @@ public class MaratonGame : MonoBehaviour
 			
 			if (nivel15c ==false ) 
 			{
-				(Instantiate (Barrel4) as GameObject).name = "Barrel4";
+				Instantiate (Barrel4).name = "Barrel4";
 				theGame.restaMasTiempo = 1;
 				nivel15c = true;
 				theGame.temporizador = 55;

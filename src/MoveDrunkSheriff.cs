@@ -37,7 +37,7 @@ public class MoveDrunkSheriff : MonoBehaviour {
 
 		if (Mathf.RoundToInt (dibujarDrunkLine) % 2  == 0) {
 
-			GameObject clone = Instantiate (DrunkLine as GameObject);
+			GameObject clone = Instantiate (DrunkLine);
 			clone.name = "DrunkLine";
 			Destroy (clone, 4);
 
