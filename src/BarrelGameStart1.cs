@@ -20,8 +20,7 @@ public class BarrelGameStart1 : MonoBehaviour {
 
 	void Start () {
 
-		GameObject clone = Instantiate (Barrel);
-		clone.name = "Barrel1";
+		Instantiate (Barrel).name = "Barrel1";
 		theGame.HighScore = 11;
 		theGame.GolesNextLevel = 11;
 
@@ -43,8 +42,7 @@ public class BarrelGameStart1 : MonoBehaviour {
 		if (theGame.score == 6) {
 			if (!SegundoGrupo) {
 				
-				GameObject clone = Instantiate (Barrel2);
-				clone.name = "Barrel2";
+				Instantiate (Barrel2).name = "Barrel2";
 				SegundoGrupo = true;
 
 			}
@@ -52,16 +50,14 @@ public class BarrelGameStart1 : MonoBehaviour {
 
 			if (!TercerGrupo) {
 				TercerGrupo = true;
-				GameObject clone = Instantiate (Barrel3);
-				clone.name = "Barrel3";
+				Instantiate (Barrel3).name = "Barrel3";
 			}
 
 		} else if(theGame.score == 10){
 
 			if(!CuartoGrupo){
 				CuartoGrupo= true;
-				GameObject clone = Instantiate (Barrel4);
-				clone.name = "Barrel4";
+				Instantiate (Barrel4).name = "Barrel4";
 			}
 		}
 
